@@ -6,8 +6,65 @@ namespace fentator {
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.1.111")]
 	public partial class Resource
 	{
+		public partial class Animation
+		{
+			
+			public const int slide_new_page_ht_out = 2130771969;
+			
+			public const int slide_new_page_right_to_left = 2130771968;
+			
+			static Animation()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation()
+			{
+			}
+		}
+		
+		public partial class Color
+		{
+			
+			public const int accent = 2131034112;
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+		}
+		
+		public partial class Drawable
+		{
+			
+			public const int Icon = 2131230720;
+			
+			public const int tile_finexpress = 2131231135;
+			
+			public const int tile_merchandise = 2131230825;
+			
+			public const int tile_smartsms = 2131231124;
+			
+			public const int tile_software = 2131231132;
+			
+			static Drawable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+		}
+		
 		public partial class Id
 		{
+			
+			public const int ABOUT_US = 2131362267;
 			
 			public const int action0 = 2131361802;
 			
@@ -131,6 +188,8 @@ namespace fentator {
 			
 			public const int btnSms = 2131361861;
 			
+			public const int btnSMS = 2131362265;
+			
 			public const int btnUpdate = 2131361862;
 			
 			public const int btnUpgrade = 2131361863;
@@ -173,6 +232,8 @@ namespace fentator {
 			
 			public const int comLin = 2131361882;
 			
+			public const int CONTACT_US = 2131362266;
+			
 			public const int container = 2131361883;
 			
 			public const int content = 2131361884;
@@ -204,6 +265,8 @@ namespace fentator {
 			public const int design_menu_item_text = 2131361896;
 			
 			public const int design_navigation_view = 2131361897;
+			
+			public const int dialog_text = 2131362270;
 			
 			public const int dialogHeading = 2131361898;
 			
@@ -262,6 +325,8 @@ namespace fentator {
 			public const int FUNCTION = 2131361794;
 			
 			public const int ghost_view = 2131361925;
+			
+			public const int gridview_info = 2131362264;
 			
 			public const int group_divider = 2131361926;
 			
@@ -695,6 +760,8 @@ namespace fentator {
 			
 			public const int setLogin = 2131362136;
 			
+			public const int SHARE_APP = 2131362268;
+			
 			public const int SHIFT = 2131361799;
 			
 			public const int shortcut = 2131362137;
@@ -806,6 +873,8 @@ namespace fentator {
 			public const int titleDividerNoCustom = 2131362189;
 			
 			public const int title_template = 2131362190;
+			
+			public const int titleTv = 2131362269;
 			
 			public const int toolbar = 2131362191;
 			
@@ -1120,6 +1189,8 @@ namespace fentator {
 			
 			public const int activity_signature = 2131558437;
 			
+			public const int activity_splash = 2131558518;
+			
 			public const int alertLayout = 2131558438;
 			
 			public const int button_bg = 2131558439;
@@ -1166,6 +1237,8 @@ namespace fentator {
 			
 			public const int dialog_renew = 2131558460;
 			
+			public const int download_dialog = 2131558520;
+			
 			public const int fragment_image_1 = 2131558461;
 			
 			public const int fragment_image_2 = 2131558462;
@@ -1183,6 +1256,8 @@ namespace fentator {
 			public const int frmBrowser = 2131558468;
 			
 			public const int infoService = 2131558469;
+			
+			public const int layout_other_products = 2131558519;
 			
 			public const int listLayoutCommon = 2131558470;
 			
@@ -1328,6 +1403,21 @@ namespace fentator {
 			}
 			
 			private Raw()
+			{
+			}
+		}
+		
+		public partial class String
+		{
+			
+			public const int default_notification_channel_name = 2131755008;
+			
+			static String()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
 			{
 			}
 		}

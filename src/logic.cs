@@ -134,7 +134,7 @@ namespace fentator
             {
                 if (isConnected())
                 {
-                    pg = urlClass.getMISUrl("https://pg-config.example/pg.txt","");
+                    pg = getURL("https://pg-config.example/pg.txt","");
                 }
             }
             catch(Exception ex)
@@ -458,7 +458,7 @@ namespace fentator
             {
                 if (isConnected())
                 {
-					string str = urlClass.getMISUrl("https://offers-host.example/offer.txt","");
+					string str = getURL("https://offers-host.example/offer.txt","");
 					if (!string.IsNullOrEmpty(str))
                     {
                         offer = JsonConvert.DeserializeObject<UpgradeOffer>(str, settings).COMBO;
@@ -475,7 +475,7 @@ namespace fentator
         {
             try
             {
-                if (urlClass.downloadImage(posterImage, "") != null)
+                if (GetImageBitmapFromUrl(posterImage) != null)
                 {
                     return true;
                 }
@@ -618,7 +618,7 @@ namespace fentator
 						{
 							writePrefString(c, "FCM_TOKEN", fcm);
 							string url = "https://vendor-api.example/index.php?route=sale/api/fcmRegister&upc=" + upc + "&id=" + machine_id + "&fcm=" + fcm;
-							urlClass.getMISUrl(url, "");
+							getURL(url, "");
 						}
 					}
 					FirebaseMessaging.Instance.SubscribeToTopic("zalrovia_boradcast_all_apps");
