@@ -384,6 +384,7 @@ namespace fentator
 						catch
                         {
 							days = 0;
+							imagelist = new List<ImageList>();
 						}
 					}
 				}
