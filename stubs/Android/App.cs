@@ -98,7 +98,7 @@ namespace Android.App
 
     public class AlertDialog : Java.Lang.Object
     {
-        readonly List<(string text, int which, EventHandler<DialogClickEventArgs> handler)> buttons = new List<(string, int, EventHandler<DialogClickEventArgs>)>();
+        readonly List<(string text, EventHandler<DialogClickEventArgs> handler)> buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
 
         public string Title { get; private set; }
         public string Message { get; private set; }
@@ -108,7 +108,7 @@ namespace Android.App
         public void Click(string buttonText)
         {
             var button = buttons.First(b => b.text == buttonText);
-            Device.RunUi(() => button.handler?.Invoke(this, new DialogClickEventArgs(button.which)));
+            Device.RunUi(() => button.handler?.Invoke(this, new DialogClickEventArgs()));
         }
 
         public class Builder
@@ -139,13 +139,13 @@ namespace Android.App
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
-                dialog.buttons.Add((text, -1, handler));
+                dialog.buttons.Add((text, handler));
                 return this;
             }
 
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
             {
-                dialog.buttons.Add((text, -2, handler));
+                dialog.buttons.Add((text, handler));
                 return this;
             }
 
@@ -177,12 +177,10 @@ namespace Android.App
         {
             Id = id;
             Name = name;
-            Importance = importance;
         }
 
         public string Id { get; }
         public string Name { get; }
-        public NotificationImportance Importance { get; }
         public NotificationVisibility LockscreenVisibility { get; set; }
     }
 

@@ -181,9 +181,6 @@ namespace Android.Graphics.Drawables
     {
         public BitmapDrawable(Bitmap bitmap)
         {
-            Bitmap = bitmap;
         }
-
-        public Bitmap Bitmap { get; }
     }
 }
