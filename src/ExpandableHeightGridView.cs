@@ -5,7 +5,7 @@ using Android.Widget;
 namespace fentator
 {
     /// <summary>
-    /// Grid that, when Expanded, takes the height of all its rows instead of scrolling.
+    /// Grid of the other-products screen; holds the Expanded flag that the screen sets.
     /// </summary>
     public class ExpandableHeightGridView : GridView
     {

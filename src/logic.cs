@@ -134,7 +134,9 @@ namespace fentator
             {
                 if (isConnected())
                 {
-                    pg = getURL("https://pg-config.example/pg.txt","");
+                    string str = getURL("https://pg-config.example/pg.txt","");
+                    if (!string.IsNullOrEmpty(str))
+                        pg = str;
                 }
             }
             catch(Exception ex)
