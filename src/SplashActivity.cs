@@ -49,9 +49,11 @@ namespace fentator
         public void PermissionGranted(int request_code)
         {
             // Only the first grant starts the licence check; it runs on a worker thread and posts
-            // UI work through RunOnUiThread.
+            // UI work through RunOnUiThread. count is raised here, before the thread starts, so a
+            // grant reported again, such as from another OnResume, does not launch a second check.
             if (count == 1)
             {
+                count++;
                 ThreadStart doWork = checkRegistration;
                 Thread work = new Thread(doWork);
                 work.Start();
@@ -179,11 +181,6 @@ namespace fentator
 
         private void checkRegistration()
         {
-
-            // count is raised before the work starts, so later PermissionGranted calls, such as
-            // from another OnResume, do not launch a second check.
-            count++;
-
 
             // Above API 29 the data root moves to the app's private data directory; below that it
             // stays under external storage.

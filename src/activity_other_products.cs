@@ -119,7 +119,7 @@ namespace fentator
                         openApp("com.bliss.smarsms");
                         break;
                     }
-                    downloadApp("http://downloads.zenith-software.example/profile/com.bliss.smartsms.apk");
+                    downloadApp("https://downloads.zenith-software.example/profile/com.bliss.smartsms.apk");
                     break;
                 case "Zenith FinExpress":
                     openApp("com.bliss.finexpress");
@@ -266,7 +266,7 @@ namespace fentator
                             {
                                 setStatus("Download completed");
                                 Java.IO.File apkFile = new Java.IO.File(path + apkname);
-                                if ((int)Android.OS.Build.VERSION.SdkInt >= 25)
+                                if ((int)Android.OS.Build.VERSION.SdkInt >= 24)
                                 {
                                     Android.Net.Uri apkUri = fileProvider.GetPhotoUri(this, apkFile);
                                     Intent installIntent = new Intent(Intent.ActionInstallPackage);

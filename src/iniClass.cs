@@ -24,7 +24,7 @@ namespace fentator
 			{
 				new StreamWriter(File.Create(_fileName), Encoding.UTF8).Close();
 			}
-			StreamReader sr = new StreamReader(_fileName, Encoding.UTF8);
+			using StreamReader sr = new StreamReader(_fileName, Encoding.UTF8);
 			string S;
 			int i = 0;
 			while ((S = sr.ReadLine()) != null)
@@ -36,9 +36,9 @@ namespace fentator
 					configData.Add(";" + i++, S);
 					continue;
 				}
-				// Only the text before the second colon is kept, so "a:b:c" stores b and save
-				// writes back "a:b". A repeated key makes Add throw.
-				string[] pair = S.Split(':');
+				// The key ends at the first colon and the value keeps any later ones, so "a:b:c"
+				// stores "b:c". A repeated key makes Add throw.
+				string[] pair = S.Split(':', 2);
 				if (pair.Length >= 2)
 				{
 					configData.Add(pair[0], pair[1]);

@@ -55,10 +55,10 @@ namespace fentator.Tests
 
             File.WriteAllText(ini, "; comment\n\nkey:b:c\n");
             Assert.Equal("", logic.readINI("missing"));
-            Assert.Equal("b", logic.readINI("key"));
+            Assert.Equal("b:c", logic.readINI("key"));
             logic.writeINI("new", "1");
             Assert.Equal("1", logic.readINI("new"));
-            Assert.Equal(new[] { "; comment", "", "key:b", "new:1" }, File.ReadAllLines(ini));
+            Assert.Equal(new[] { "; comment", "", "key:b:c", "new:1" }, File.ReadAllLines(ini));
         }
 
         [Fact]

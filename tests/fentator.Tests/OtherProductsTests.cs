@@ -93,11 +93,12 @@ namespace fentator.Tests
             Assert.Null(Device.Dialog);
         }
 
-        /// <summary>Taps Smart SMS with the download host pointed at a local server.</summary>
+        /// <summary>Taps Smart SMS with the download host pointed at a local server, whose certificate is trusted.</summary>
         static void Download(LocalServer server, string until)
         {
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy(server.Url);
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => certificate.Equals(server.Certificate);
             try
             {
                 ((activity_other_products)Device.Foreground).FindViewById<ExpandableHeightGridView>(Resource.Id.gridview_info).PerformItemClick(1);
@@ -106,6 +107,7 @@ namespace fentator.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = proxy;
+                ServicePointManager.ServerCertificateValidationCallback = null;
             }
         }
 
@@ -117,6 +119,7 @@ namespace fentator.Tests
 
             Download(server, "open:");
 
+            Assert.StartsWith("CONNECT downloads.zenith-software.example:443 ", server.Requests.First());
             Assert.Contains("dialog: Download Zenith Smart SMS |  | Cancel Download", Device.Screen);
             Assert.Equal("Download completed", Status);
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(Device.Root, "sdcard/Downloads/com.bliss.smarsms.apk")));
@@ -124,14 +127,17 @@ namespace fentator.Tests
         }
 
         [Fact]
-        public void SmartSms_ServedBelowSdk25_InstallsTheFileUri()
+        public void SmartSms_ServedAtSdk24_InstallsThroughTheFileProvider_BelowThatTheFileUri()
         {
             Device.SdkInt = 24;
             using var server = new LocalServer();
             server.Files[SmartSmsApk] = new byte[] { 1 };
 
             Download(server, "open:");
+            Assert.StartsWith("open: android.intent.action.INSTALL_PACKAGE content://", Last);
 
+            Device.SdkInt = 23;
+            Download(server, "open:");
             string apk = Path.Combine(Device.Root, "sdcard/Downloads/com.bliss.smarsms.apk");
             Assert.Equal("open: android.intent.action.VIEW file://" + apk + " application/vnd.android.package-archive [NewTask]", Last);
         }

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -28,13 +31,16 @@ namespace fentator.Tests
 
     /// <summary>
     /// A small HTTP server on 127.0.0.1: answers each path from Files (404 otherwise) and keeps
-    /// the request heads it saw. Proxy requests (absolute URIs) are answered by their path.
+    /// the request heads it saw. Proxy requests (absolute URIs) are answered by their path, and a
+    /// proxy's CONNECT is answered over TLS with Certificate.
     /// </summary>
     sealed class LocalServer : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         public readonly ConcurrentDictionary<string, byte[]> Files = new ConcurrentDictionary<string, byte[]>();
         public readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
+        public readonly X509Certificate2 Certificate = new CertificateRequest("CN=localserver", RSA.Create(2048), HashAlgorithmName.SHA256,
+            RSASignaturePadding.Pkcs1).CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
 
         public LocalServer()
         {
@@ -61,16 +67,18 @@ namespace fentator.Tests
                     return;
                 }
                 using (client)
-                using (NetworkStream stream = client.GetStream())
                 {
-                    var reader = new StreamReader(stream, Encoding.ASCII);
-                    var head = new StringBuilder();
-                    for (string line = reader.ReadLine(); !string.IsNullOrEmpty(line); line = reader.ReadLine())
+                    Stream stream = client.GetStream();
+                    string head = ReadHead(stream);
+                    if (head.StartsWith("CONNECT "))
                     {
-                        head.AppendLine(line);
+                        stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n"));
+                        var tls = new SslStream(stream);
+                        await tls.AuthenticateAsServerAsync(Certificate);
+                        stream = tls;
+                        head = ReadHead(stream);
                     }
-                    Requests.Enqueue(head.ToString());
-                    string target = head.ToString().Split(' ')[1];
+                    string target = head.Split(' ')[1];
                     string path = target.StartsWith("http") ? new Uri(target).AbsolutePath : target;
                     bool found = Files.TryGetValue(path, out byte[] body);
                     body ??= new byte[0];
@@ -78,8 +86,21 @@ namespace fentator.Tests
                         + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
                     stream.Write(answer);
                     stream.Write(body);
+                    stream.Dispose();
                 }
             }
+        }
+
+        string ReadHead(Stream stream)
+        {
+            var reader = new StreamReader(stream, Encoding.ASCII);
+            var head = new StringBuilder();
+            for (string line = reader.ReadLine(); !string.IsNullOrEmpty(line); line = reader.ReadLine())
+            {
+                head.AppendLine(line);
+            }
+            Requests.Enqueue(head.ToString());
+            return head.ToString();
         }
 
         public void Dispose()
